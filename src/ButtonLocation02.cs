@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class ButtonLocation02 : MonoBehaviour {
+
+public GameObject backGroundLoading;
+
+	void Update(){
+		
+		// Stage 2 can be chosen only once location02 is 1, and only while no "info" or "iap"
+		// object is present.
+		if(Input.GetMouseButtonUp(0) && GetComponent<GUITexture>().HitTest (Input.mousePosition) &&  GameObject.Find("info") == null && GameObject.Find("iap") == null && Controller.location02 == 1){
+
+		     GetComponent<AudioSource>().Play();	
+			
+			Controller.location=2;
+			
+			Instantiate(backGroundLoading);
+		}
+		
+		}
+
+	void OnMouseDown(){
+	
+		// Checks the unlock flag but not the "info" or "iap" objects that Update checks.
+		if(Controller.location02 == 1){
+		  GetComponent<AudioSource>().Play();	
+			
+			Controller.location=2;		
+			
+			Instantiate(backGroundLoading);
+			}
+		
+		}
+	
+}
