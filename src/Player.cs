@@ -52,6 +52,7 @@ public class Player : MonoBehaviour {
 	// Forward motion stops only on crash, so the rider keeps moving while canPlay is false but not
 	// crashed.
 	transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + Controller.speed*Time.deltaTime); //Увеличиваем скорость перемещения
+	Controller.distance += Controller.speed*Time.deltaTime; // the same step counts as distance for the score
 	}
 	
 	
