@@ -36,6 +36,7 @@ public class City03ButtonBuy : UnityEngine.MonoBehaviour
                 Controller.totalMoney = Controller.totalMoney - Controller.location03Price;
                 Controller.location03 = 1;
                 UnityEngine.PlayerPrefs.SetInt("location03", Controller.location03);
+                UnityEngine.PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney); // saved with the flag, as for location02
             }
 
             // This check runs after buying, so a purchase never shows the notice. The name lookup
@@ -59,6 +60,7 @@ public class City03ButtonBuy : UnityEngine.MonoBehaviour
             Controller.totalMoney = Controller.totalMoney - Controller.location03Price;
             Controller.location03 = 1;
             UnityEngine.PlayerPrefs.SetInt("location03", Controller.location03);
+            UnityEngine.PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney); // saved with the flag, as for location02
         }
 
         if (Controller.totalMoney <= Controller.location03Price && Controller.location03 == 0 &&

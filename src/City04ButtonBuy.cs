@@ -36,6 +36,7 @@ public class City04ButtonBuy : UnityEngine.MonoBehaviour
                 Controller.totalMoney = Controller.totalMoney - Controller.location04Price;
                 Controller.location04 = 1;
                 UnityEngine.PlayerPrefs.SetInt("location04", Controller.location04);
+                UnityEngine.PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney); // saved with the flag, as for location02
             }
 
             // This check runs after buying, so a purchase never shows the notice. The name lookup
@@ -59,6 +60,7 @@ public class City04ButtonBuy : UnityEngine.MonoBehaviour
             Controller.totalMoney = Controller.totalMoney - Controller.location04Price;
             Controller.location04 = 1;
             UnityEngine.PlayerPrefs.SetInt("location04", Controller.location04);
+            UnityEngine.PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney); // saved with the flag, as for location02
         }
 
         if (Controller.totalMoney <= Controller.location04Price && Controller.location04 == 0 &&
