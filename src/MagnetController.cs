@@ -7,12 +7,10 @@ using UnityEngine;
 /// </summary>
 public class MagnetController : MonoBehaviour {
 
-	public float duration = 10f;
-
 	IEnumerator Start(){
 		Controller.magnet = true;
-		// Scaled time: the magnet does not run out while paused.
-		yield return new WaitForSeconds(duration);
+		// Ten seconds of scaled time: the magnet does not run out while paused.
+		yield return new WaitForSeconds(10f);
 		Controller.magnet = false;
 		Destroy(gameObject);
 	}
