@@ -96,6 +96,9 @@ static class Program
         Console.WriteLine($"  ads    interstitial loaded {chartboost.loaded}, shown {chartboost.shows}" + string.Concat(Engine.objects
             .Select(go => go.GetComponent<AdStandIn>()).Where(ad => ad != null && (ad.shows > 0 || ad.placementsShown > 0))
             .Select(ad => $"; {ad.name} shown {ad.shows}{(ad.bannerShown ? " (banner up)" : "")}, placements {ad.placementsShown}")));
+        GameObject rider = GameObject.Find("PlayerObject");
+        if (rider != null)
+            Console.WriteLine($"  rider  animation {rider.GetComponent<Animation>().playing ?? "none"}, last sound {rider.GetComponent<AudioSource>().lastClip?.name ?? "none"}");
         Console.WriteLine($"  money {Controller.money}, totalMoney {Controller.totalMoney}, speed {Controller.speed:0.00}, " +
             $"distance {Controller.distance:0.0}, canPlay {Controller.canPlay}, crashed {Controller.playerCrashed}, " +
             $"volume {Controller.volume}, music {Controller.music}, player {Controller.player}, record {Controller.record}");

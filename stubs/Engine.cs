@@ -22,14 +22,14 @@ namespace UnityEngine
         private const BindingFlags AnyInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>The length of a frame in unscaled seconds.</summary>
-        public static float step = 1f / 30f;
-        public static int frameCount { get; private set; }
+        internal const float step = 1f / 30f;
+        private static int frameCount;
         public static IReadOnlyList<GameObject> objects => scene;
 
         /// <summary>Registers the builder that makes a level's objects when it is loaded.</summary>
         public static void Register(string level, Action build) { levels[level] = build; }
 
-        /// <summary>Empties the scene and the engine's records; levels stay registered.</summary>
+        /// <summary>Empties the scene, the engine's records and PlayerPrefs; levels stay registered.</summary>
         public static void Reset()
         {
             foreach (GameObject go in scene) go.alive = false;
@@ -47,6 +47,7 @@ namespace UnityEngine
             GUI.drawn.Clear();
             GUI.pressed = null;
             Application.Clear();
+            PlayerPrefs.Clear();
             AudioListener.volume = 1;
         }
 

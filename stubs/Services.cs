@@ -121,7 +121,7 @@ namespace UnityEngine
 
         public static int GetInt(string key, int defaultValue = 0) => values.TryGetValue(key, out int value) ? value : defaultValue;
 
-        public static void DeleteAll() { values.Clear(); }
+        internal static void Clear() { values.Clear(); }
     }
 
     /// <summary>Records the level loaded, the pages opened and the quit, for the host to show.</summary>

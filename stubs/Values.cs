@@ -25,8 +25,6 @@ namespace UnityEngine
             float f = maxDistanceDelta / distance;
             return new Vector3(current.x + d.x * f, current.y + d.y * f, current.z + d.z * f);
         }
-
-        public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
     }
 
     public struct Vector2
@@ -70,9 +68,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        private static System.Random generator = new System.Random();
-
-        public static void InitState(int seed) { generator = new System.Random(seed); }
+        private static readonly System.Random generator = new System.Random();
 
         /// <summary>An int from min to max, max excluded.</summary>
         public static int Range(int min, int max) => max <= min ? min : min + generator.Next(max - min);
@@ -91,7 +87,7 @@ namespace UnityEngine
         public static double time;
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Ended }
 
     public struct Touch
     {

@@ -19,12 +19,10 @@ public abstract class GameTest
     protected GameTest()
     {
         Engine.Reset();
-        PlayerPrefs.DeleteAll();
         for (int i = 0; i < shared.Length; i++) shared[i].SetValue(null, starting[i]);
         DisplayIO_Show.ad = 1;
         ChartboostAd.Instance().loaded = false;
         ChartboostAd.Instance().shows = 0;
-        Random.InitState(7);
         Levels.Register();
     }
 
