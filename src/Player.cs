@@ -28,13 +28,13 @@ public class Player : MonoBehaviour {
 	
 	
 	
-	if(Input.GetKey("left")) //управление стрелками
+	if(Input.GetKey("left") && !Controller.playerCrashed && Controller.canPlay) //управление стрелками
 	{
 	// Arrow keys move 2 units per second sideways, independent of frame rate.
 	transform.position = new Vector3(transform.position.x - 2*Time.deltaTime, transform.position.y, transform.position.z);
 	}
 	
-	if(Input.GetKey("right"))//управление стрелками
+	if(Input.GetKey("right") && !Controller.playerCrashed && Controller.canPlay)//управление стрелками
 	{
 	transform.position = new Vector3(transform.position.x + 2*Time.deltaTime, transform.position.y, transform.position.z);
 	}

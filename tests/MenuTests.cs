@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -44,7 +45,7 @@ public class MenuTests : GameTest
         Assert.StartsWith("https://play.google.com/store/apps/developer", Application.openedURLs[0]);
         Assert.True(Get<AudioSource>("MoreGames").isPlaying);
         Click("FaceBook");
-        Assert.Contains("https://www.facebook.com/example.page", Application.openedURLs);
+        Assert.Equal("https://www.facebook.com/example.page", Assert.Single(Application.openedURLs.Skip(1)));
         Assert.True(Get<AudioSource>("FaceBook").isPlaying);
     }
 
@@ -91,14 +92,14 @@ public class MenuTests : GameTest
         Click("VolumeMore");
         Assert.Equal(5, Controller.volume);
         Click("VolumeLess");
-        Assert.InRange(Controller.volume, 0, 4);
+        Assert.Equal(4, Controller.volume);
         Engine.Frame();
         Assert.Equal(Controller.volume * 0.2f, AudioListener.volume, 3);
         for (int i = 0; i < 5; i++) Click("VolumeLess");
         Engine.Frame();
         Assert.Equal((0, 0f), (Controller.volume, AudioListener.volume));
         Click("VolumeMore");
-        Assert.InRange(Controller.volume, 1, 5);
+        Assert.Equal(1, Controller.volume);
     }
 
     [Fact]
@@ -205,5 +206,19 @@ public class MenuTests : GameTest
         Assert.Equal((3, 1), (Controller.location, Count("backGroundLoading(Clone)")));
         Release();
         Assert.Equal("Location03", Application.loadedLevelName);
+        Controller.location04 = 1;
+        foreach (string stage in new[] { "Stage3", "Stage4" })
+        {
+            Load("MenuLocation");
+            Click("BuyStage2");
+            Click(stage);
+            Assert.Equal(("MenuLocation", 0), (Application.loadedLevelName, Count("backGroundLoading(Clone)")));
+            Load("MenuLocation");
+            Input.mousePosition = Centre(Get<GUITexture>(stage).screenRect);
+            Input.mousePressed = Input.mouseReleased = true;
+            Engine.Frame();
+            Assert.Equal(1, Count("backGroundLoading(Clone)"));
+            Engine.Frame();
+        }
     }
 }
