@@ -214,9 +214,8 @@ public class MenuTests : GameTest
             Click(stage);
             Assert.Equal(("MenuLocation", 0), (Application.loadedLevelName, Count("backGroundLoading(Clone)")));
             Load("MenuLocation");
-            Input.mousePosition = Centre(Get<GUITexture>(stage).screenRect);
-            Input.mousePressed = Input.mouseReleased = true;
-            Engine.Frame();
+            Input.mouseReleased = true;
+            Press(Centre(Get<GUITexture>(stage).screenRect));
             Assert.Equal(1, Count("backGroundLoading(Clone)"));
             Engine.Frame();
         }
